@@ -92,7 +92,7 @@ namespace Simple
 					{
 						System.Object[] values = new System.Object[fieldCount];
 						for (int i = 0; i < fieldCount; ++i)
-							values[i] = reader[i];
+							values[i] = reader[i] is DBNull ? null : reader[i];
 
 						treeViewModel.AppendValues(values);
 					}
