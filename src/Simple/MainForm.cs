@@ -82,7 +82,7 @@ namespace Simple
 
 					System.Type[] colTypes = new System.Type[fieldCount];
 					for(int i=0;i<fieldCount;i++)
-						colTypes[i] = reader.GetFieldType(i) as System.Type;
+						colTypes[i] = reader.GetFieldType(i);
 
 					// The store's column types come from the reader, so each appended row must
 					// list values in the same field order.
@@ -100,7 +100,7 @@ namespace Simple
 					treeView.Model = treeViewModel;
 					// Column i shows model column i as text; names are read while the reader is
 					// still open.
-					for(int i = 0, l = fieldCount; i < l; i++)
+					for(int i = 0; i < fieldCount; i++)
 						treeView.AppendColumn(reader.GetName(i), new Gtk.CellRendererText(), "text", i);
 				}
 			}
